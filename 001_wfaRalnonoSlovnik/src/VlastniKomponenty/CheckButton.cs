@@ -318,7 +318,8 @@ namespace VlastniKomponenty
         ///<summary>Text v tlacitku</summary>
         public override string Text
         {
-            get { return FText; }
+            // Null (set by the designer) is read as "": Mono cannot create a window with no title.
+            get { return FText ?? ""; }
             set
             {                
                 FText = value;

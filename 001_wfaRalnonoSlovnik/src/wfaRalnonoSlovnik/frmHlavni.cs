@@ -1083,7 +1083,9 @@ namespace wfaRalnonoSlovnik
         private void hlmItemKonec_Click(object sender, EventArgs e)
         {
             if (SAppBar != null) SAppBar.UnRegisterBar();
-            Application.Exit();
+            // Close ends Application.Run like Exit does, but also raises FormClosed, which saves
+            // the settings; under Mono, Application.Exit skips FormClosed.
+            Close();
         }
 
         private void hlmItemORalnono_Click(object sender, EventArgs e)
