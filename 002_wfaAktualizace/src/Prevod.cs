@@ -241,6 +241,7 @@ namespace wfaAktualizace
             // matches nothing.
             for (int i = 0; i < pole.Length; i++)
             {
+                PoznamkaHex = ' ';
                 for (int j = 0; j < P_PuvodniPoznamky.Length; j++)
                 {
                     if (pole[i] == P_PuvodniPoznamky[j])
@@ -248,8 +249,6 @@ namespace wfaAktualizace
                         PoznamkaHex = P_NovePoznamky[j];break;
                     }
                 }
-                // PoznamkaHex is never reset to ' ' inside the loop, so an unknown word after a
-                // matched one appends the previous match again. For example, "n: foo" yields "!!".
                 if (PoznamkaHex != ' ') NovaPoznamka = NovaPoznamka + PoznamkaHex;               
             }
 

@@ -47,7 +47,7 @@ namespace wfaRalnonoSlovnik
             {
                 using (StreamReader str = new StreamReader(sw, ANSI))
                 {
-                    while (sw.Position < sw.Length)
+                    while (!str.EndOfStream)
                     {
                         list_Slovnik.Add(str.ReadLine());
 
@@ -113,7 +113,7 @@ namespace wfaRalnonoSlovnik
                 
             }
             }else{
-            for (int i = FrazeVIndexu; i < list_Index.Count-1; i++)
+            for (int i = FrazeVIndexu; i < list_Index.Count; i++)
             {
 
                     if (list_Index[i].Key.IndexOf(hledSlovo.ToString(), 0, StringComparison.OrdinalIgnoreCase) == 0)
@@ -213,7 +213,7 @@ namespace wfaRalnonoSlovnik
 
             pom = HledatIndex(HledaneSlovo, true);
 
-            for (int i = pom; i > -1 & i < list_Slovnik.Count-1; i++)
+            for (int i = pom; i > -1 & i < list_Slovnik.Count; i++)
             {
                 if (list_Slovnik[i][0] != '\t')
                 {
@@ -269,7 +269,7 @@ namespace wfaRalnonoSlovnik
             if (MaxNalezenych > Nalezenych)
             {
 
-                for (int i = FrazeVeSlovniku; i > -1 & i < list_Slovnik.Count-1; i++)
+                for (int i = FrazeVeSlovniku; i > -1 & i < list_Slovnik.Count; i++)
                 {
                     if (list_Slovnik[i][0] != '\t')
                     {
