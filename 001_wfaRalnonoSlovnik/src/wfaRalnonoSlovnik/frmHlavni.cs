@@ -87,6 +87,9 @@ namespace wfaRalnonoSlovnik
         public frmHlavni()
         {
             InitializeComponent();
+            // Mono gives every text box a built-in context menu, which would take the place of
+            // ppMenu.
+            txbHledat.ContextMenu = null;
             F_PlovouciOkno = new frmPlovouciOkno();
             hlMenu.Renderer = new myRenderer();
             tiMenu.Renderer = new myRenderer();
@@ -805,6 +808,9 @@ namespace wfaRalnonoSlovnik
         /// </summary>
         private void frmHlavni_Load(object sender, EventArgs e)
         {
+            // Mono raises Load again whenever the handle is recreated (ShowInTaskbar for edge
+            // docking), which would reread the settings over the ones just applied.
+            this.Load -= frmHlavni_Load;
             Nastaveni.Load();
             NacitaNastaveniPriSpusteni = true;
             NacistNastaveni();
@@ -856,9 +862,12 @@ namespace wfaRalnonoSlovnik
         /// </summary>
         private void frmHlavni_Shown(object sender, EventArgs e)
         {
+            if (Nastaveni.PrichytitKOkraji) NacistNastaveni();
             if (Nastaveni.MinimalizovatDoTray && Nastaveni.DoTrayPoSpusteni)
             {
-                this.WindowState = FormWindowState.Minimized;
+                // Mono raises Shown before the window manager has taken the window and would
+                // ignore a minimise sent this early, so it waits for the message loop.
+                BeginInvoke((MethodInvoker)delegate { this.WindowState = FormWindowState.Minimized; });
             }
         }
 
@@ -1577,8 +1586,10 @@ namespace wfaRalnonoSlovnik
             pbsCekani.Max = Nastaveni.DobaCekani;
 
             // Edge docking removes the border and taskbar button and registers an app bar on the
-            // left or right edge. It is registered again each time the settings are applied.
-            if (Nastaveni.PrichytitKOkraji)
+            // left or right edge. It is registered again each time the settings are applied. At
+            // startup it waits for frmHlavni_Shown: under Mono, recreating the handle for
+            // ShowInTaskbar while Load runs inside the handle's creation leaves a stray window.
+            if (Nastaveni.PrichytitKOkraji && !NacitaNastaveniPriSpusteni)
             {
                 ShowInTaskbar = false;
                 FormBorderStyle = FormBorderStyle.None;
