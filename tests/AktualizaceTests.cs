@@ -45,8 +45,8 @@ namespace Tests
             System.Threading.Thread.Sleep(1100);
             string zpravy = Spustit("All", false);
             Assert.Contains("Hotovo: Aktualizace slovníku byla úspěšně dokončena.", zpravy);
-            Assert.Contains("Počet hesel v anglicko-českém slovníku : 35", zpravy);
-            Assert.Contains("Počet hesel v česko-anglickém slovníku : 37", zpravy);
+            Assert.Contains("Počet hesel v anglicko-českém slovníku : 36", zpravy);
+            Assert.Contains("Počet hesel v česko-anglickém slovníku : 38", zpravy);
             Assert.DoesNotContain("Zrušeno", zpravy);
             Assert.True(File.GetLastWriteTime(Pomoc.DataSlovniku + "CzEn2.txt") > pred);
         }

@@ -43,8 +43,8 @@ namespace Tests
             Prevod prevod = Pomoc.Prevest(adresar);
 
             // hesla včetně oddělovače "***"; sloučená hesla se počítají jednou
-            Assert.Equal(35, prevod.PocetHeselEnCz);
-            Assert.Equal(37, prevod.PocetHeselCzEn);
+            Assert.Equal(36, prevod.PocetHeselEnCz);
+            Assert.Equal(38, prevod.PocetHeselCzEn);
             Assert.Equal(new[] { "Tomas Ukázka", "Jana Nováková", "Petr Dvořák", "Karel Svoboda", "Hrubes Milan", "Eva Černá" },
                 File.ReadAllLines(adresar + "Autori.txt", ISO));
             string enCz = File.ReadAllText(adresar + "EnCz2.txt", ISO);
@@ -107,6 +107,7 @@ namespace Tests
             Assert.Equal("Řím|Rome", Hledat(slovnik, "Řím"));
             Assert.Equal("řeka|river", Hledat(slovnik, "řeka"));
             Assert.Equal("žába|frog", Hledat(slovnik, "žába"));
+            Assert.Equal("daň|tax", Hledat(slovnik, "daň"));
             Assert.Equal("", Hledat(slovnik, "xyz"));
         }
 

@@ -275,8 +275,8 @@ namespace wfaAktualizace
         private string OdstranCarky(string Text)
         {
             char[] Pole = Text.ToCharArray();
-            char[] carky = new char[14];
-            char[] carkyCZ = new char[14];
+            char[] carky = new char[15];
+            char[] carkyCZ = new char[15];
 
             carky[0] = 'A';
             carkyCZ[0] = 'Á';
@@ -306,6 +306,8 @@ namespace wfaAktualizace
             carkyCZ[12] = 'Ť';
             carky[13] = 'D';
             carkyCZ[13] = 'Ď';
+            carky[14] = 'N';
+            carkyCZ[14] = 'Ň';
 
             for (int i = 0; i < Pole.Length; i++)
             {
