@@ -281,7 +281,10 @@ namespace Tests
                     NotifyIcon ikona = P<NotifyIcon>(okno, "notifyIcon");
                     Assert.True(Pomoc.Cekat(() => !okno.Visible && ikona.Visible));
                     Assert.Equal(FormWindowState.Minimized, okno.WindowState);
-                    okno.Close();
+                    // ikona ponechaná po zavření by ukončení programu zablokovala
+                    Klik(P<ToolStripMenuItem>(okno, "tiMenuKonec"));
+                    Assert.True(okno.IsDisposed);
+                    Assert.False(ikona.Visible);
                 });
             }
             finally { spravce.Kill(); spravce.WaitForExit(); }

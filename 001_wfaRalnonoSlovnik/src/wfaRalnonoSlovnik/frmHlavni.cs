@@ -1092,6 +1092,9 @@ namespace wfaRalnonoSlovnik
         private void hlmItemKonec_Click(object sender, EventArgs e)
         {
             if (SAppBar != null) SAppBar.UnRegisterBar();
+            // Mono does not add the tray icon to components, so the closed form leaves it shown and
+            // its finalizer, removing it at exit, waits forever for the X server's answer.
+            notifyIcon.Visible = false;
             // Close ends Application.Run like Exit does, but also raises FormClosed, which saves
             // the settings; under Mono, Application.Exit skips FormClosed.
             Close();
