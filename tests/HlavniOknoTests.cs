@@ -281,13 +281,17 @@ namespace Tests
                     NotifyIcon ikona = P<NotifyIcon>(okno, "notifyIcon");
                     Assert.True(Pomoc.Cekat(() => !okno.Visible && ikona.Visible));
                     Assert.Equal(FormWindowState.Minimized, okno.WindowState);
+                    Pomoc.Volat(okno, "notifyIcon_MouseClick", ikona, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                    Assert.True(Pomoc.Cekat(() => okno.Visible && okno.WindowState == FormWindowState.Normal && !ikona.Visible));
+                    okno.WindowState = FormWindowState.Minimized;
+                    Assert.True(Pomoc.Cekat(() => !okno.Visible && ikona.Visible));
                     // ikona ponechaná po zavření by ukončení programu zablokovala
                     Klik(P<ToolStripMenuItem>(okno, "tiMenuKonec"));
                     Assert.True(okno.IsDisposed);
                     Assert.False(ikona.Visible);
                 });
             }
-            finally { spravce.Kill(); spravce.WaitForExit(); }
+            finally { if (!spravce.HasExited) spravce.Kill(); spravce.WaitForExit(); }
         }
 
         [Fact]
@@ -303,6 +307,10 @@ namespace Tests
 
                 Nastaveni_OK(okno, d => P<RadioButton>(d, "rbPrichytitVPravo").Checked = true);
                 Assert.True(Pomoc.Cekat(() => okno.Bounds == new Rectangle(obrazovka.Width - 290, 0, 290, obrazovka.Height)));
+
+                // přichycení vytvoří okna znovu, schránka se má sledovat dál
+                Process.Start("sh", "-c \"printf 'dog' | xclip -selection clipboard\"").WaitForExit();
+                Assert.True(Pomoc.Cekat(() => P<DataGridView>(okno, "dgvHistorie").RowCount == 1));
 
                 object lista = P<object>(okno, "SAppBar");
                 Klik(P<ToolStripMenuItem>(okno, "hlmItemKonec"));

@@ -41,6 +41,14 @@ namespace VlastniKomponenty
 			nextClipboardViewer = (IntPtr)SetClipboardViewer((int)this.Handle);
 		}
 
+		protected override void OnHandleCreated(EventArgs e)
+		{
+			base.OnHandleCreated(e);
+			// Under Mono, docking to a screen edge (ShowInTaskbar, FormBorderStyle) recreates the
+			// form's windows and this one with them; the new window joins the chain in its place.
+			if (RecreatingHandle) nextClipboardViewer = (IntPtr)SetClipboardViewer((int)this.Handle);
+		}
+
         public string OdstranZnaky( string Text , char [] P_Znaky)
         {
             Text = Text.TrimStart(P_Znaky);

@@ -1267,6 +1267,9 @@ namespace wfaRalnonoSlovnik
             {
                 this.Show();
                 this.WindowState = FormWindowState.Normal;
+                // Docking switched on in the tray recreates the window under Mono as iconic, which
+                // WindowState does not see; the window manager restores it on activation.
+                this.Activate();
                 notifyIcon.Visible = false;
             }
         }
@@ -1317,7 +1320,9 @@ namespace wfaRalnonoSlovnik
         /// </summary>
         private void frmHlavni_SizeChanged(object sender, EventArgs e)
         {
-            if (Nastaveni.MinimalizovatDoTray)
+            // Under Mono, Show() in notifyIcon_MouseClick still finds the window minimised; hiding
+            // it again there would leave it on screen but invisible to the form, unpainted and dead.
+            if (Nastaveni.MinimalizovatDoTray && !notifyIcon.Visible)
                 if (WindowState == FormWindowState.Minimized)
                 {
                     notifyIcon.Visible = true;
