@@ -357,10 +357,11 @@ namespace wfaAktualizace
                     if (ZrusitPrevod == true) { VratitHodnotu = false; break; }
                     pole = FStreamPuvodniSlovnik.ReadLine().Split('\t');
                     // Only lines with at least four tab-separated fields are kept, and only when
-                    // the second field is non-empty. Any extra fields are ignored.
+                    // neither of the first two fields is empty or only spaces, as each of them is
+                    // the headword in one direction. Any extra fields are ignored.
                     if (pole.Length > 3)
                     {
-                        if (pole[1] != "") 
+                        if (pole[0].Trim(' ') != "" && pole[1].Trim(' ') != "")
                         { 
                             list_Slovnik.Add(new SlovoRadka(pole[0], pole[1], pole[2], pole[3]));
                         }
@@ -506,8 +507,8 @@ namespace wfaAktualizace
             for (int i = 0; i < list_NovySlovnik.Count; i++)
             {
                 if (ZrusitPrevod == true) { VratitHodnotu = false; break; }
-                // list_NovySlovnik[i][0] throws on an empty string. An empty headword would reach
-                // here if its Slovo was only spaces before trimming.
+                // list_NovySlovnik[i][0] throws on an empty string; NactiPuvodniSlovnik leaves
+                // out lines without a headword, so none reaches here.
                 if (list_NovySlovnik[i][0] != '\x09') //vynechava preklady, nebo poznamky
                 {
                     if (list_NovySlovnik[i].Length > 2)
@@ -659,11 +660,12 @@ namespace wfaAktualizace
 
                 FProcent = 11;
 
-                if(RozdelSlovaSlovSpoj())
+                // Spaces are trimmed before the split, so a headword such as "dog " stays a word.
+                if(SlovaOdstranMezery())
                 { 
                 FProcent = 16;
 
-                if(SlovaOdstranMezery())
+                if(RozdelSlovaSlovSpoj())
                 {
                 FProcent = 22;
 
