@@ -305,7 +305,7 @@ namespace VlastniKomponenty
         }
 
         ///<summary>Zakulaceni packy tlacitka</summary>
-        [DefaultValue(typeof(byte), "0")]
+        [DefaultValue(typeof(byte), "4")]
         public byte Radius
         {
             get { return FRadius; }

@@ -301,15 +301,13 @@ namespace VlastniKomponenty
                         // 255.
                         FPocetSlov++;
 
-                        // A word with sound reserves a button square after the word margin. A word
-                        // without sound uses the translation margin FFromLeft2 instead of its own
-                        // margin.
+                        // A word with sound reserves a button square after the word margin.
                         if (((RadkaSlovo)Items[e.Index]).Zvuk)
                             PomocnaDelkaRadky = TextRenderer.MeasureText(e.Graphics, Items[e.Index].ToString(), FFont, MaxVelikost, Flags).Width
                                 + FFromLeft + ItemHeightSlovo;
                         else 
                             PomocnaDelkaRadky = TextRenderer.MeasureText(e.Graphics, Items[e.Index].ToString(), FFont, MaxVelikost, Flags).Width
-                                + FFromLeft2;
+                                + FFromLeft;
                     }
                     else if (this.Items[e.Index].GetType() == typeof(String))
                     {
@@ -464,26 +462,25 @@ namespace VlastniKomponenty
                         switch (Tlacitka(ItemIndex))
                         {
                             case 1:
-                                // The hit zone is one word-row height wide at the right edge,
-                                // measured from the font for words even on a translation row. It
-                                // only matches the drawn button when both row heights are equal.
-                                if (e.X > (myItemRectangle.Width - ItemHeightSlovo))
+                                // The hit zone is one translation-row height wide at the right
+                                // edge, the size of the drawn button.
+                                if (e.X > (myItemRectangle.Width - ItemHeightPreklad))
                                     KresliTlacitko(MyGraphics, FImagePlayDown, myItemRectangle.Width - ImageRightPreklad,
                                         myItemRectangle.Y + ImageTopPreklad, ItemHeightPreklad);
                                 break;
 
                             case 2:
-                                if (e.X > (myItemRectangle.Width - ItemHeightSlovo))
+                                if (e.X > (myItemRectangle.Width - ItemHeightPreklad))
                                     KresliTlacitko(MyGraphics, FImageNoteDown, myItemRectangle.Width - ImageRightPreklad,
                                         myItemRectangle.Y + ImageTopPreklad, ItemHeightPreklad);
                                 break;
 
                             case 3:
-                                if (e.X > (myItemRectangle.Width - ItemHeightSlovo))
+                                if (e.X > (myItemRectangle.Width - ItemHeightPreklad))
                                     KresliTlacitko(MyGraphics, FImagePlayDown, myItemRectangle.Width - ImageRightPreklad,
                                         myItemRectangle.Y + ImageTopPreklad, ItemHeightPreklad);
                                 else
-                                    if ((e.X > (myItemRectangle.Width - ItemHeightSlovo * 2)) && (e.X < (myItemRectangle.Width - ItemHeightSlovo)))
+                                    if ((e.X > (myItemRectangle.Width - ItemHeightPreklad * 2)) && (e.X < (myItemRectangle.Width - ItemHeightPreklad)))
                                         KresliTlacitko(MyGraphics, FImageNoteDown, myItemRectangle.Width - ImageRightPreklad * 2,
                                         myItemRectangle.Y + ImageTopPreklad, ItemHeightPreklad);
                                 break;
@@ -531,7 +528,7 @@ namespace VlastniKomponenty
                         switch (Tlacitka(ItemIndex))
                         {
                             case 1:
-                                if (e.X > (myItemRectangle.Width - ItemHeightSlovo))
+                                if (e.X > (myItemRectangle.Width - ItemHeightPreklad))
                                 {
                                     KresliTlacitko(MyGraphics, FImagePlayUp, myItemRectangle.Width - ImageRightPreklad,
                                         myItemRectangle.Y + ImageTopPreklad, ItemHeightPreklad);
@@ -542,7 +539,7 @@ namespace VlastniKomponenty
                                 break;
 
                             case 2:
-                                if (e.X > (myItemRectangle.Width - ItemHeightSlovo))
+                                if (e.X > (myItemRectangle.Width - ItemHeightPreklad))
                                 {
                                     KresliTlacitko(MyGraphics, FImageNoteUp, myItemRectangle.Width - ImageRightPreklad,
                                         myItemRectangle.Y + ImageTopPreklad, ItemHeightPreklad);
@@ -553,14 +550,14 @@ namespace VlastniKomponenty
                                 break;
 
                             case 3:
-                                if (e.X > (myItemRectangle.Width - ItemHeightSlovo))
+                                if (e.X > (myItemRectangle.Width - ItemHeightPreklad))
                                 {
                                     KresliTlacitko(MyGraphics, FImagePlayUp, myItemRectangle.Width - ImageRightPreklad,
                                         myItemRectangle.Y + ImageTopPreklad, ItemHeightPreklad);
                                     this.OnClickPlay(((RadkaPreklad)Items[ItemIndex]).Preklad);
                                 }
                                 else
-                                    if ((e.X > (myItemRectangle.Width - ItemHeightSlovo * 2)) && (e.X < (myItemRectangle.Width - ItemHeightSlovo)))
+                                    if ((e.X > (myItemRectangle.Width - ItemHeightPreklad * 2)) && (e.X < (myItemRectangle.Width - ItemHeightPreklad)))
                                     {
                                         KresliTlacitko(MyGraphics, FImageNoteUp, myItemRectangle.Width - ImageRightPreklad * 2,
                                             myItemRectangle.Y + ImageTopPreklad, ItemHeightPreklad);
@@ -621,7 +618,7 @@ namespace VlastniKomponenty
 
                         //Řádek s tlačítkem mluvčího
                         case 1:
-                            if (e.X > (myItemRectangle.Width - ItemHeightSlovo))
+                            if (e.X > (myItemRectangle.Width - ItemHeightPreklad))
                                 this.Cursor = Cursors.Hand;
                             else
                                 this.Cursor = Cursors.Default;
@@ -629,7 +626,7 @@ namespace VlastniKomponenty
 
                         //Řádek s tlačítkem poznámky
                         case 2:
-                            if (e.X > (myItemRectangle.Width - ItemHeightSlovo))
+                            if (e.X > (myItemRectangle.Width - ItemHeightPreklad))
                                 this.Cursor = Cursors.Hand;
                             else
                                 this.Cursor = Cursors.Default;
@@ -638,8 +635,8 @@ namespace VlastniKomponenty
                         //Řádek s oběma tlačítky
                         case 3:
                             // With two buttons the hand cursor covers both zones together, twice
-                            // the word-row height wide.
-                            if (e.X > (myItemRectangle.Width - ItemHeightSlovo * 2))
+                            // the translation-row height wide.
+                            if (e.X > (myItemRectangle.Width - ItemHeightPreklad * 2))
                                 this.Cursor = Cursors.Hand;
                             else
                                 this.Cursor = Cursors.Default;

@@ -391,7 +391,7 @@ namespace wfaRalnonoSlovnik
             // 
             dataGridViewCellStyle4.SelectionBackColor = System.Drawing.Color.SkyBlue;
             this.Column3.DefaultCellStyle = dataGridViewCellStyle4;
-            this.Column3.HeaderText = "Překlad";
+            this.Column3.HeaderText = "Hledané slovo";
             this.Column3.Name = "Column3";
             this.Column3.ReadOnly = true;
             this.Column3.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -401,7 +401,7 @@ namespace wfaRalnonoSlovnik
             // 
             dataGridViewCellStyle5.SelectionBackColor = System.Drawing.Color.SkyBlue;
             this.Column2.DefaultCellStyle = dataGridViewCellStyle5;
-            this.Column2.HeaderText = "Hledané slovo";
+            this.Column2.HeaderText = "Překlad";
             this.Column2.Name = "Column2";
             this.Column2.ReadOnly = true;
             this.Column2.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
@@ -779,7 +779,7 @@ namespace wfaRalnonoSlovnik
 
         /// <summary>
         /// Returns true when Slovo equals the text of column 0 in some history row. Column 0 is
-        /// Column3, headed "Překlad", but timerHistorie_Tick stores the searched word there. The
+        /// Column3, headed "Hledané slovo", where timerHistorie_Tick stores the searched word. The
         /// comparison is exact and case-sensitive.
         /// </summary>
         private bool dgvHistorieSlovoJe(string Slovo)
