@@ -91,8 +91,16 @@ namespace Tests
                 Assert.StartsWith("kočka|cat||Slovní spojení :|černá kočka|", Pomoc.Radky(seznam));
                 Pomoc.Volat(P<CheckButton>(okno, "cbtnEn"), "OnClick", EventArgs.Empty);
                 Assert.Equal("->", P<Label>(okno, "lblEnCz").Text);
+                // Uvolnění tlačítka, které už je nahoře, nezmění stisknuté tlačítko skupiny; tlačítko
+                // skupiny ještě bez rodiče jde stisknout.
+                P<CheckButton>(okno, "cbtnCz").Down = false;
+                Assert.True(P<CheckButton>(okno, "cbtnEn").Down);
+                new CheckButton { ButtonType = CheckButton.EButtonType.GroupCheckButton }.Down = true;
                 Pomoc.Hledat(okno, "dog");
                 Assert.Equal("dog|pes", Pomoc.Radky(seznam));
+                // Nové písmo seznam změří znovu; slova se počítají jen jednou.
+                seznam.Font = Nastaveni.PismoSlov;
+                Assert.Equal(1, ((ListBoxSlovnik)seznam).PocetSlov);
                 okno.Close();
             });
         }
@@ -190,6 +198,7 @@ namespace Tests
                 Assert.Equal("dog|pes", Pomoc.Radky(P<ListBox>(plovouci, "lsbSlovnikPlOkno")));
                 Assert.True(plovouci.Visible);
                 okno.Close();
+                Assert.True(P<ClipboardMonitor>(okno, "clipboardMonitor").IsDisposed);
             });
         }
 
@@ -353,6 +362,8 @@ namespace Tests
             {
                 frmHlavni okno = Pomoc.Hlavni();
                 string autori = null, ralnono = null;
+                // Autory jen čte, proto ho neruší jiný program, který soubor čte a dovolí jen čtení.
+                using (new FileStream(Pomoc.DataSlovniku + "Autori.txt", FileMode.Open, FileAccess.Read, FileShare.Read))
                 Pomoc.Okna(() =>
                 {
                     Klik(P<ToolStripMenuItem>(okno, "hlmItemOGnuFdl"));

@@ -39,6 +39,16 @@ namespace Tests
             Assert.Equal(new Point(7, 9), Nastaveni.FormHlavniPozice);
             Assert.Equal(5, Nastaveni.DobaCekani);
             Assert.True(Nastaveni.ZobrazitPanelHistorie);
+
+            // Písmo uložené v češtině („8,25pt“) se přečte i ve Windows s anglickou kulturou.
+            new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) +
+                "\\RALNONO Slovnik\\Nastaveni.ini").WriteString("Vzhled", "PismoSlov", "Microsoft Sans Serif; 8,25pt; style=Bold");
+            System.Globalization.CultureInfo kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try { Nastaveni.Load(); }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = kultura; }
+            Assert.Equal(8.25F, Nastaveni.PismoSlov.Size);
+            Assert.True(Nastaveni.PismoSlov.Bold);
         }
 
         [Fact]

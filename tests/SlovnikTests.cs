@@ -95,6 +95,9 @@ namespace Tests
         public void HledaniVypiseSlovaFrazeAFrazeSeSlovemUvnitr()
         {
             Pomoc.PripravitData();
+            // Data jen čte, proto ho neruší jiný program, který soubory čte a dovolí jen čtení.
+            using (new FileStream(Pomoc.DataSlovniku + "EnCz2.txt", FileMode.Open, FileAccess.Read, FileShare.Read))
+            using (new FileStream(Pomoc.DataSlovniku + "IndexEnCz2.dat", FileMode.Open, FileAccess.Read, FileShare.Read))
             Assert.Equal("cat|kočka||Slovní spojení :|cat-like|kočičí|big cat|velká kočka|black cat|černá kočka",
                 Hledat(Otevrit(Pomoc.DataSlovniku, true), "cat"));
         }

@@ -281,9 +281,9 @@ namespace VlastniKomponenty
                 // release other buttons.
                 if (!DesignMode)
                 {
-                    // The group scan runs whenever this button is currently up, whatever value is
-                    // being set.
-                    if (FDown == false)
+                    // The group scan runs only when an up button is pressed and already sits on
+                    // its parent.
+                    if (value && FDown == false && Parent != null)
                         if (FButtonType == EButtonType.GroupCheckButton)
                             ProjdiTlacitka();
                 }

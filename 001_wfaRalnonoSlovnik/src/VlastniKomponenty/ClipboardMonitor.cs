@@ -85,6 +85,8 @@ namespace VlastniKomponenty
             // The control takes itself out of the chain and links its predecessor to
             // nextClipboardViewer so the chain stays unbroken.
             ChangeClipboardChain(this.Handle, nextClipboardViewer);
+            if (disposing) myBrush.Dispose();
+            base.Dispose(disposing);
 		}
 
 		protected override void WndProc(ref Message m)

@@ -261,6 +261,9 @@ namespace VlastniKomponenty
                 if (e.Index > -1)
                 {
                     PomocnaDelkaRadky = 0;
+                    // Items are measured from the first one, when the list is filled and again
+                    // after RefreshItems from a font setter, so the word count starts again there.
+                    if (e.Index == 0) FPocetSlov = 0;
 
                     if (this.Items[e.Index].GetType() == typeof(RadkaPreklad))
                     {
@@ -295,10 +298,6 @@ namespace VlastniKomponenty
                     {
                         e.ItemHeight = ItemHeightSlovo;
 
-                        // The word count grows on every measure pass and is never reset here. If
-                        // items are measured more than once, for example after RefreshItems from a
-                        // font setter, the count keeps rising. Being a byte, it wraps to 0 after
-                        // 255.
                         FPocetSlov++;
 
                         // A word with sound reserves a button square after the word margin.

@@ -134,7 +134,7 @@ namespace VlastniKomponenty
         /// <summary>
         /// Gets or sets the value as an Integer
         /// </summary>
-        [DefaultValue(typeof(Int32), "0")]
+        [DefaultValue(typeof(Int32), "10")]
         public Int32 Value
         {
             get { return FValue; }

@@ -27,11 +27,11 @@ namespace wfaRalnonoSlovnik
     {
       TypeConverter ReadConvertor = TypeDescriptor.GetConverter(typeof(Font));
       Font ReadFont = new Font("Arial", 12, FontStyle.Italic);
+      // The Arial font built on the line above is replaced at once and never returned.
       // The converter parses strings in the form FontToString writes, such as "Microsoft Sans
-      // Serif; 8,25pt; style=Bold"; the size uses a decimal comma, so parsing depends on the
-      // culture the converter applies. The Arial font built on the line above is replaced at once
-      // and never returned.
-      return ReadFont = (Font)ReadConvertor.ConvertFromString(StringFont);
+      // Serif; 8,25pt; style=Bold"; the size uses a decimal comma and ';' separates the parts,
+      // so they are always read in the Czech culture, whatever culture Windows uses.
+      return ReadFont = (Font)ReadConvertor.ConvertFromString(null, CeskaKultura, StringFont);
     }
 
     /// <summary>
@@ -43,9 +43,15 @@ namespace wfaRalnonoSlovnik
     {
       TypeConverter ReadConvertor = TypeDescriptor.GetConverter(typeof(Font));
       // Output from this converter is what StringToFont reads back, so both methods must keep
-      // using the same Font converter for saved fonts to load again.
-      return ReadConvertor.ConvertToString(AFont);
+      // using the same Font converter and the same culture for saved fonts to load again.
+      return ReadConvertor.ConvertToString(null, CeskaKultura, AFont);
     }
+
+    /// <summary>
+    /// Kultura, ve které se písma zapisují do INI souboru a čtou z něj.
+    /// </summary>
+    private static readonly System.Globalization.CultureInfo CeskaKultura =
+      System.Globalization.CultureInfo.GetCultureInfo("cs-CZ");
 
     private static Boolean FSpustitPoStartuWin = false;
     private static Boolean FPrekladatZeSchranky = true;

@@ -43,7 +43,7 @@ namespace wfaRalnonoSlovnik
 
             Encoding ANSI = Encoding.GetEncoding("iso-8859-2");
 
-            using (FileStream sw = new FileStream(FAdresaSlovnik, FileMode.Open))
+            using (FileStream sw = new FileStream(FAdresaSlovnik, FileMode.Open, FileAccess.Read))
             {
                 using (StreamReader str = new StreamReader(sw, ANSI))
                 {
@@ -66,7 +66,7 @@ namespace wfaRalnonoSlovnik
             int cislo = 0;
             list_Index.Clear();
             Encoding ANSI = Encoding.GetEncoding("iso-8859-2");
-                using (FileStream index = new FileStream(FAdresaIndex, FileMode.Open))
+                using (FileStream index = new FileStream(FAdresaIndex, FileMode.Open, FileAccess.Read))
                 using (BinaryReader strIndex = new BinaryReader(index, ANSI))
                 {
                     while (index.Position < index.Length)

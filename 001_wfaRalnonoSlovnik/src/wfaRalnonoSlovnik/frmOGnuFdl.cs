@@ -28,7 +28,7 @@ namespace wfaRalnonoSlovnik
             // The authors file is decoded as ISO-8859-2 so that Czech diacritics read correctly.
             System.Text.Encoding ISO_8859_2 = System.Text.Encoding.GetEncoding("iso-8859-2");
 
-            using (FileStream WFS = new FileStream(Cesta, FileMode.Open))
+            using (FileStream WFS = new FileStream(Cesta, FileMode.Open, FileAccess.Read))
             {
                 using (StreamReader str = new StreamReader(WFS, ISO_8859_2))
                 {
