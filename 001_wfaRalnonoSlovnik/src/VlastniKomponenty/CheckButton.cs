@@ -100,9 +100,8 @@ namespace VlastniKomponenty
                 }
             }
 
-            // Refresh invalidates the whole control, so the clip rectangle here normally covers
-            // the full client area.
-            DrawRoundRect(e.Graphics, myBrush, myPen, e.ClipRectangle, FRadius);
+            // The shape always spans the whole client area, also when only a part is repainted.
+            DrawRoundRect(e.Graphics, myBrush, myPen, ClientRectangle, FRadius);
             // Order matters: background first, then image, then text on top.
             KresliObrazek(e.Graphics);
 
@@ -255,6 +254,7 @@ namespace VlastniKomponenty
             g.DrawPath(p, path);
 
             path.Dispose();
+            brush.Dispose();
         }
 
         ///<summary>Typ tlacitka</summary>

@@ -494,6 +494,7 @@ namespace VlastniKomponenty
                                     myItemRectangle.Y + ImageTopSlovo, ItemHeightSlovo);
                         }
                     }
+                    MyGraphics.Dispose();
                 }
             }
 
@@ -579,6 +580,7 @@ namespace VlastniKomponenty
                             }
                         }
                     }
+                    MyGraphics.Dispose();
                 }
             }            
 
@@ -667,7 +669,8 @@ namespace VlastniKomponenty
             // SelectionMode, because UserPaint stops the native list from drawing.
             Region myRegion = new Region(e.ClipRectangle);
 
-            e.Graphics.FillRegion(new SolidBrush(BackColor), myRegion);
+            myBrush.Color = BackColor;
+            e.Graphics.FillRegion(myBrush, myRegion);
 
             if (this.Items.Count > 0)
             {
@@ -696,6 +699,7 @@ namespace VlastniKomponenty
                 }
             }
             
+            myRegion.Dispose();
             base.OnPaint(e);
 
         }
@@ -1039,7 +1043,7 @@ namespace VlastniKomponenty
                 this.FFont = base.Font = value;
                 // The setters use height + 2, while the constructor uses height + 4, so row
                 // heights shrink by 2 pixels once a font is assigned.
-                this.ItemHeightSlovo = this.FFont.Height + 2;
+                this.ItemHeightSlovo = this.Font.Height + 2;
                 this.RefreshItems();
             }
         }
@@ -1063,9 +1067,8 @@ namespace VlastniKomponenty
             set
             {
                 this.FFont2 = value;
-                // This dereferences the value, so assigning null throws even though the getter
-                // falls back for null.
-                this.ItemHeightPreklad = this.FFont2.Height + 2;
+                // Height is read through the getter, so null falls back to the parent's font.
+                this.ItemHeightPreklad = this.Font2.Height + 2;
                 this.RefreshItems();
             }
         }
@@ -1089,7 +1092,7 @@ namespace VlastniKomponenty
             set
             {
                 this.FFont3 = value;
-                this.ItemHeightString = this.FFont3.Height + 2;
+                this.ItemHeightString = this.Font3.Height + 2;
                 this.RefreshItems();
             }
         }

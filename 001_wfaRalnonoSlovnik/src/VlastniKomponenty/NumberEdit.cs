@@ -131,6 +131,16 @@ namespace VlastniKomponenty
             get { return base.Text; }
         }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                TimerCekaniNaZnak.Dispose();
+                myToolTip.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
         /// <summary>
         /// Gets or sets the value as an Integer
         /// </summary>

@@ -365,7 +365,7 @@ namespace VlastniKomponenty
         {
             // Font2's line height is tracked separately in ItemFontHeight2, which sets the bullet
             // position.
-            set { FFont = base.Font = value; ItemFontHeight = FFont.Height + 2; }
+            set { FFont = base.Font = value; ItemFontHeight = Font.Height + 2; }
             get
             {
                 // Falls back to the parent's font, then the default, when no font has been set.
@@ -387,8 +387,8 @@ namespace VlastniKomponenty
         [DefaultValue(typeof(Font), null)]
         public Font Font2
         {
-            // A null value would throw here because Height is read straight after assignment.
-            set { FFont2 = value; ItemFontHeight2 = FFont2.Height + 2; }
+            // Height is read through the getter, so a null value falls back to the parent's font.
+            set { FFont2 = value; ItemFontHeight2 = Font2.Height + 2; }
             get
             {
                 if (FFont2 != null)

@@ -55,11 +55,11 @@ namespace VlastniKomponenty
             {
                 if (FPosition > 0)
                 {
-                    // Fill length equals Width * Position / Max, e.g. Width 200, Max 100 and
-                    // Position 25 give Pomer 4 and 50 px. A Position of zero or less draws no
-                    // fill.
+                    // Fill length equals the inner width (Width - 2) * Position / Max, e.g. Width
+                    // 202, Max 100 and Position 25 give Pomer 4 and 50 px. A Position of zero or
+                    // less draws no fill.
                     Pomer = (float)FMax / FPosition;
-                    if (Pomer > 0) PocetPixelu = (int)Math.Round(Width / Pomer);
+                    if (Pomer > 0) PocetPixelu = (int)Math.Round((Width - 2) / Pomer);
                 }
                 else
                     PocetPixelu = 0;
@@ -79,7 +79,7 @@ namespace VlastniKomponenty
                     Pomer = (float)FMax / FPosition;
                    // The vertical fill grows downward from the top and truncates instead of
                    // rounding.
-                   if (Pomer > 0)PocetPixelu = (int)(Height / Pomer);
+                   if (Pomer > 0)PocetPixelu = (int)((Height - 2) / Pomer);
                 }
                 else
                     PocetPixelu = 0;
@@ -90,6 +90,16 @@ namespace VlastniKomponenty
                 e.Graphics.DrawRectangle(myPen, 0, 0, Width - 1, Height - 1);
                 e.Graphics.FillRectangle(myBrush, 1, 1, Width - 2, PocetPixelu);
             }
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                myBrush.Dispose();
+                myPen.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         ///<summary>Maximální hodnota Postupu</summary>

@@ -1070,10 +1070,11 @@ namespace wfaRalnonoSlovnik
         private void hlmItemNastaveni_Click(object sender, EventArgs e)
         {
             // The dialog receives a callback that re-applies the settings to this form. It is
-            // shown modally, so it blocks until closed.
+            // shown modally, so it blocks until closed, and a closed modal form must be disposed.
             F_Nastaveni = new frmNastaveni(cmd => NacistNastaveni());
             F_Nastaveni.TopMost = Nastaveni.VzdyNahore;
             F_Nastaveni.ShowDialog();
+            F_Nastaveni.Dispose();
         }
 
         private void aktualizovatDataSlovníkuToolStripMenuItem_Click(object sender, EventArgs e)
@@ -1105,6 +1106,7 @@ namespace wfaRalnonoSlovnik
             F_OProgramu = new frmOProgramu();
             F_OProgramu.TopMost = Nastaveni.VzdyNahore;
             F_OProgramu.ShowDialog();
+            F_OProgramu.Dispose();
         }
 
         private void hlmItemOGnuFdl_Click(object sender, EventArgs e)
@@ -1112,6 +1114,7 @@ namespace wfaRalnonoSlovnik
             F_OGnuFdl = new frmOGnuFdl();
             F_OGnuFdl.TopMost = Nastaveni.VzdyNahore;
             F_OGnuFdl.ShowDialog();
+            F_OGnuFdl.Dispose();
         }
 
         #endregion

@@ -911,7 +911,8 @@ namespace wfaRalnonoSlovnik
 
         private void btnNapoveda_Click(object sender, EventArgs e)
         {
-            new frmNapoveda().ShowHelp(Tlacitka[Stranka].ToolTipText, Napovedy[Stranka]);
+            using (frmNapoveda Napoveda = new frmNapoveda())
+                Napoveda.ShowHelp(Tlacitka[Stranka].ToolTipText, Napovedy[Stranka]);
         }
 
         /// <summary>

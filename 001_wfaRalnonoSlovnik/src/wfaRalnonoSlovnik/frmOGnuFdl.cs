@@ -51,6 +51,8 @@ namespace wfaRalnonoSlovnik
             // the close button.
             grf1.DrawImage(wfaRalnonoSlovnik.Properties.Resources.Logo, 1, 1, 395, 52);
             grf1.DrawLine(mypen, 5, ClientSize.Height - 35, ClientSize.Width - 5, ClientSize.Height - 35);
+            mypen.Dispose();
+            grf1.Dispose();
 
             // On every paint, any VScrollBar child of the list is shrunk to zero width and hidden.
             foreach (Control ctr in lsbAutori.Controls)

@@ -46,15 +46,19 @@ namespace wfaRalnonoSlovnik
 
             // The shadow sits 3 pixels right of and 3 pixels above the main blue text.
             g.DrawString("RALNONO Slovník", f, b, 153, 10);
+            b.Dispose();
             b = new SolidBrush(Color.FromArgb(50, 150, 250));
             g.DrawString("RALNONO Slovník", f, b, 150, 13);
 
+            f.Dispose();
             f = new Font("Arial", 14, FontStyle.Bold);
+            b.Dispose();
             b = new SolidBrush(Color.FromArgb(0, 90, 170));
             g.DrawString("RALNONO Slovník", f, b, 151, 12);
 
             g.DrawLine(p, 5, 40, this.ClientSize.Width - 5, 40);
             g.DrawLine(p, 5, this.ClientSize.Height - 35, this.ClientSize.Width - 5, this.ClientSize.Height - 35);
+            b.Dispose(); f.Dispose(); p.Dispose(); g.Dispose();
         }
 
         private void frmOProgramu_Shown(object sender, EventArgs e)

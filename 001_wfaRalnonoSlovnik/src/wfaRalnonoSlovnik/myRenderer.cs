@@ -20,6 +20,7 @@ namespace wfaRalnonoSlovnik
 			Color.FromArgb(255, 198, 208, 224));
 
             e.Graphics.FillRectangle(Gbr, Rect);
+            Gbr.Dispose();
 
 			myPen.Color = System.Drawing.Color.Gray;
 
