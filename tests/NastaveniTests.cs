@@ -41,8 +41,7 @@ namespace Tests
             Assert.True(Nastaveni.ZobrazitPanelHistorie);
 
             // Písmo uložené v češtině („8,25pt“) se přečte i ve Windows s anglickou kulturou.
-            new IniFile(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) +
-                "\\RALNONO Slovnik\\Nastaveni.ini").WriteString("Vzhled", "PismoSlov", "Microsoft Sans Serif; 8,25pt; style=Bold");
+            new IniFile(Pomoc.SouborNastaveni).WriteString("Vzhled", "PismoSlov", "Microsoft Sans Serif; 8,25pt; style=Bold");
             System.Globalization.CultureInfo kultura = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
             try { Nastaveni.Load(); }

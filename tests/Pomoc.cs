@@ -22,15 +22,19 @@ namespace Tests
         public static readonly string DataSlovniku = Environment.GetFolderPath
             (Environment.SpecialFolder.CommonApplicationData) + "\\RALNONO Slovnik\\Data\\";
 
+        /// <summary>Soubor, do kterého slovník ukládá nastavení (jako v programu).</summary>
+        public static readonly string SouborNastaveni = Environment.GetFolderPath
+            (Environment.SpecialFolder.LocalApplicationData) + "\\RALNONO Slovnik\\Nastaveni.ini";
+
         private static bool DataPripravena = false;
 
-        /// <summary>Převede ukázku programem Aktualizace do zadané složky.</summary>
-        public static Prevod Prevest(string Adresar)
+        /// <summary>Převede ukázku (nebo jiný zdroj) programem Aktualizace do zadané složky.</summary>
+        public static Prevod Prevest(string Adresar, string Zdroj = null)
         {
             Directory.CreateDirectory(Adresar);
             Prevod prevod = new Prevod();
             prevod.AdresarNovaSlovData = Adresar;
-            prevod.StreamPuvodniSlovnik = new StreamReader(Ukazka, Encoding.GetEncoding("iso-8859-2"));
+            prevod.StreamPuvodniSlovnik = new StreamReader(Zdroj ?? Ukazka, Encoding.GetEncoding("iso-8859-2"));
             prevod.Start();
             return prevod;
         }
@@ -147,8 +151,7 @@ namespace Tests
         /// <summary>Nastavení od výchozích hodnot se změnami, uložené do Nastaveni.ini.</summary>
         public static void Nastavit(Action zmeny)
         {
-            File.Delete(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) +
-                "\\RALNONO Slovnik\\Nastaveni.ini");
+            File.Delete(SouborNastaveni);
             Nastaveni.Load();
             // Load bere za výchozí hodnoty těchto nastavení ty současné, proto se vrací ručně.
             Nastaveni.SlovnikEnCz = true;

@@ -60,10 +60,7 @@ namespace Tests
         {
             string adresar = Pomoc.NovaSlozka();
             File.WriteAllText(adresar + "zdroj.txt", "# hlavicka\n\nant\tmravenec\tn:\t\n  \tnic\tn:\t\ndog \tpes\tn:\t\nmuch\t \tadv:\t\n", ISO);
-            Prevod prevod = new Prevod();
-            prevod.AdresarNovaSlovData = adresar;
-            prevod.StreamPuvodniSlovnik = new StreamReader(adresar + "zdroj.txt", ISO);
-            Assert.Equal("", Pomoc.Zpravy(prevod.Start));
+            Assert.Equal("", Pomoc.Zpravy(() => Pomoc.Prevest(adresar, adresar + "zdroj.txt")));
             Assert.Equal("ant\n\tmravenec\t!\t\ndog\n\tpes\t!\t\n***\n\t\t\t\n", File.ReadAllText(adresar + "EnCz2.txt", ISO));
             Assert.Equal("mravenec\n\tant\t!\t\npes\n\tdog \t!\t\n***\n\t\t\t\n", File.ReadAllText(adresar + "CzEn2.txt", ISO));
             Assert.Equal("dog|pes", Hledat(Otevrit(adresar, true), "dog"));
