@@ -108,7 +108,7 @@ namespace ApplicationBar
 				uCallBack = RegisterWindowMessage("AppBarMessage");
 				abd.uCallbackMessage = uCallBack;
         
-				uint ret = SHAppBarMessage((int)ABMsg.ABM_NEW, ref abd);
+				SHAppBarMessage((int)ABMsg.ABM_NEW, ref abd);
 				fBarRegistered = true;
         
 				//set its position

@@ -54,7 +54,7 @@ namespace Ini
             // The buffer holds 255 characters including the terminator, so longer values come back
             // truncated. The return count is ignored.
             StringBuilder buffer = new StringBuilder(255);
-            int retvalue = GetPrivateProfileString(Section, Key, DefaultValue, buffer, 255, this.path);
+            GetPrivateProfileString(Section, Key, DefaultValue, buffer, 255, this.path);
             return buffer.ToString();
         }
 
@@ -68,7 +68,7 @@ namespace Ini
             StringBuilder buffer = new StringBuilder(255);
             // The default is passed as text, so a missing key yields the default's digits, which
             // parse back to DefaultValue. Malformed stored text also falls back to DefaultValue.
-            int retvalue = GetPrivateProfileString(Section, Key, DefaultValue.ToString(), buffer, 255, this.path);
+            GetPrivateProfileString(Section, Key, DefaultValue.ToString(), buffer, 255, this.path);
             if (isInt(buffer.ToString()))
                 return Convert.ToInt32(buffer.ToString());
             else
@@ -83,7 +83,7 @@ namespace Ini
         public Double ReadDouble(String Section, String Key, Double DefaultValue)
         {
             StringBuilder buffer = new StringBuilder(255);
-            int retvalue = GetPrivateProfileString(Section, Key, DefaultValue.ToString(), buffer, 255, this.path);
+            GetPrivateProfileString(Section, Key, DefaultValue.ToString(), buffer, 255, this.path);
             if (isDouble(buffer.ToString()))
                 return Convert.ToDouble(buffer.ToString());
             else
@@ -102,7 +102,7 @@ namespace Ini
             StringBuilder buffer = new StringBuilder(255);
             // The default is passed as "True" or "False", which is not a byte, so a missing key
             // also ends in DefaultValue.
-            int retvalue = GetPrivateProfileString(Section, Key, DefaultValue.ToString(), buffer, 255, this.path);
+            GetPrivateProfileString(Section, Key, DefaultValue.ToString(), buffer, 255, this.path);
 
             Byte Cislo = 0;
             Boolean Vratit = false;

@@ -100,7 +100,7 @@ namespace wfaAktualizace
                 }
 
                 // Naformátuji a buffer načteným souborem
-                bufferStazenySlov = (byte[])e.Result;
+                bufferStazenySlov = e.Result;
 
                 // Aktivuji timer, který pošle data k převodu na nový slovník
                 timerProgressPrevod.Enabled = true;

@@ -26,13 +26,10 @@ namespace wfaRalnonoSlovnik
     private static Font StringToFont(String StringFont)
     {
       TypeConverter ReadConvertor = TypeDescriptor.GetConverter(typeof(Font));
-      Font ReadFont = new Font("Arial", 12, FontStyle.Italic);
-      // The Arial font built on the line above is replaced at once and never returned.
-      ReadFont.Dispose();
       // The converter parses strings in the form FontToString writes, such as "Microsoft Sans
       // Serif; 8,25pt; style=Bold"; the size uses a decimal comma and ';' separates the parts,
       // so they are always read in the Czech culture, whatever culture Windows uses.
-      return ReadFont = (Font)ReadConvertor.ConvertFromString(null, CeskaKultura, StringFont);
+      return (Font)ReadConvertor.ConvertFromString(null, CeskaKultura, StringFont);
     }
 
     /// <summary>

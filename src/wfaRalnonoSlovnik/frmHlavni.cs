@@ -1080,11 +1080,10 @@ namespace wfaRalnonoSlovnik
         private void aktualizovatDataSlovníkuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             string RunPath = AppDomain.CurrentDomain.BaseDirectory + "Aktualizace.exe";
-            string workingDirectory = Path.Combine(RunPath, "");
 
             if (MessageBox.Show("Tato funkce stáhne nejnovější slovníková data GNU/FDL Anglicko-Český slovník. Chcete pokračovat?", "Aktualizace", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                if (File.Exists(workingDirectory))
-                    System.Diagnostics.Process.Start(workingDirectory, "All");
+                if (File.Exists(RunPath))
+                    System.Diagnostics.Process.Start(RunPath, "All");
         }
 
         /// <summary>

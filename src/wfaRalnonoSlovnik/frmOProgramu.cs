@@ -50,8 +50,6 @@ namespace wfaRalnonoSlovnik
             b = new SolidBrush(Color.FromArgb(50, 150, 250));
             g.DrawString("RALNONO Slovník", f, b, 150, 13);
 
-            f.Dispose();
-            f = new Font("Arial", 14, FontStyle.Bold);
             b.Dispose();
             b = new SolidBrush(Color.FromArgb(0, 90, 170));
             g.DrawString("RALNONO Slovník", f, b, 151, 12);
