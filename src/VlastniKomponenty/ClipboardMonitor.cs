@@ -63,7 +63,7 @@ namespace VlastniKomponenty
 				myBrush.Color = BackColor;
 				e.Graphics.FillRectangle(myBrush, 0, 0, Width, Height);
 				myBrush.Color = ForeColor;
-				e.Graphics.DrawString("CbM", Font, myBrush, (float)2.0, (float)2.0);
+				e.Graphics.DrawString("CbM", Font, myBrush, 2.0f, 2.0f);
 			}
 			base.OnPaint(e);
 		}
@@ -72,11 +72,11 @@ namespace VlastniKomponenty
 		{
 			add
 			{
-				ClipboardChangedEvent = (EventHandler<ClipboardChangedEventArgs>)System.Delegate.Combine(ClipboardChangedEvent, value);
+				ClipboardChangedEvent += value;
 			}
 			remove
 			{
-				ClipboardChangedEvent = (EventHandler<ClipboardChangedEventArgs>)System.Delegate.Remove(ClipboardChangedEvent, value);
+				ClipboardChangedEvent -= value;
 			}
 		}
 

@@ -50,7 +50,7 @@ namespace VlastniKomponenty
             base.OnPaint(e);
             // Procent is updated only while painting, so it reflects the last painted Position,
             // e.g. Max 200 and Position 50 give 50 / 2 = 25.
-            FProcent=(int)(FPosition/(float)(FMax/100.0f));
+            FProcent=(int)(FPosition/(FMax/100.0f));
             if (FOrientation == BarOrientation.Horizontal)
             {
                 if (FPosition > 0)
