@@ -13,7 +13,7 @@ namespace VlastniKomponenty
     {
         private const Char Minus = '-';
         private const Char Plus = '+';
-        private const Char Delete = '\b';
+        private const Char Backspace = '\b';
         private int ValueBarva;
         private System.Windows.Forms.Timer TimerCekaniNaZnak;
 
@@ -100,7 +100,7 @@ namespace VlastniKomponenty
             base.OnKeyPress(e);
 
             if(Text.Length>0)
-            if (Char.IsDigit(e.KeyChar) || e.KeyChar == Delete)
+            if (Char.IsDigit(e.KeyChar) || e.KeyChar == Backspace)
             {
                 // Keeps anything from being typed in front of an existing sign.
                 if((Text[0] == Minus || Text[0] == Plus) && SelectionStart == 0)e.Handled= true;

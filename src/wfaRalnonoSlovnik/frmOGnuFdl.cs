@@ -16,10 +16,10 @@ namespace wfaRalnonoSlovnik
             InitializeComponent();
             // Runs in the constructor and replaces the designer's list items; if the file is
             // missing, FileStream throws and the form is not created.
-            OtevritSlovnik();
+            NacistAutory();
         }
 
-        private void OtevritSlovnik()
+        private void NacistAutory()
         {
             lsbAutori.Items.Clear();
             string Cesta;
