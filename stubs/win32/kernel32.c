@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows profile functions of kernel32 (GetPrivateProfileString,
- * WritePrivateProfileString) that Ini/IniFile.cs calls; Mono has no kernel32. Not a Windows
+ * WritePrivateProfileString) that src/Ini/IniFile.cs calls; Mono has no kernel32. Not a Windows
  * library: it really reads and writes INI files ("[Section]", "Key=Value", UTF-8 strings),
  * comparing section and key names without regard to case and trimming blanks around values.
  * Backslashes in the Windows-style path are read as '/', as MONO_IOMAP does for managed code.

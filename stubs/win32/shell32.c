@@ -1,5 +1,5 @@
 /*
- * Stand-in for SHAppBarMessage of shell32 that ApplicationBar/AppBar.cs calls; Mono has no
+ * Stand-in for SHAppBarMessage of shell32 that src/ApplicationBar/AppBar.cs calls; Mono has no
  * shell32. Not a Windows shell: there are no other bars here, so ABM_NEW and ABM_REMOVE only
  * register and release the bar, ABM_QUERYPOS leaves the proposed rectangle as it is and
  * ABM_SETPOS accepts it.

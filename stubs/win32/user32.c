@@ -1,6 +1,7 @@
 /*
- * Stand-in for the user32 functions that the dictionary calls (VlastniKomponenty/ClipboardMonitor.cs,
- * ApplicationBar/AppBar.cs); Mono has no user32. Not a Windows library:
+ * Stand-in for the user32 functions that the dictionary calls
+ * (src/VlastniKomponenty/ClipboardMonitor.cs, src/ApplicationBar/AppBar.cs); Mono has no user32.
+ * Not a Windows library:
  * - SetClipboardViewer watches the X CLIPBOARD selection (XFixes) from a thread with its own
  *   display connection and, on every change, posts WM_DRAWCLIPBOARD to the window the way Mono's
  *   X11 driver takes posted messages (a ClientMessage of type _SWF_PostMessageAtom).
